@@ -108,7 +108,7 @@ public class selection_scenekite : MonoBehaviour
 
 
     /// <summary>
-    /// Mirrors KiteUP_Button down to index 0; it does not write select_Kite.
+    /// Mirrors KiteUP_Button down to index 0.
     /// </summary>
     public void KiteDOWN_Button()
     {
@@ -117,6 +117,7 @@ public class selection_scenekite : MonoBehaviour
             kites[counter].gameObject.transform.position = new Vector3(-0.04f, 5.86f, 0f);
             counter--;
             kites[counter].gameObject.transform.position = new Vector3(0.0626456f, -0.11f, 0f);
+            GameManager.Instance.select_Kite = counter;
         }
     }
 
