@@ -209,14 +209,17 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Every script on the object gets the message, enabled or not, as the engine sends them.
+        /// Every script on the object gets the message, enabled or not, as the engine sends them;
+        /// false when none of them has the method.
         /// </summary>
-        private static void Send(GameObject gameObject, string message, params object[] args)
+        internal static bool Send(GameObject gameObject, string message, params object[] args)
         {
+            bool received = false;
             foreach (MonoBehaviour behaviour in gameObject.components.OfType<MonoBehaviour>().ToList())
             {
-                behaviour.Call(message, args);
+                received |= behaviour.Call(message, args);
             }
+            return received;
         }
 
         /// <summary>

@@ -120,12 +120,7 @@ namespace UnityEngine
         /// </summary>
         public void SendMessage(string methodName)
         {
-            bool received = false;
-            foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>().ToList())
-            {
-                received |= behaviour.Call(methodName);
-            }
-            if (!received)
+            if (!Engine.Send(this, methodName))
             {
                 Debug.Log("SendMessage " + methodName + " has no receiver!");
             }
