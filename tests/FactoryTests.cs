@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -14,17 +15,11 @@ public class FactoryTests : GameTest
         Drag(machine, Zone(3));
         Assert.False(Animated("big-cutt2"));
 
-        Input.mousePosition = Camera.main.WorldToScreenPoint(machine);
-        Input.mouseHeld = true;
-        Engine.Frame();
+        Drag(machine, Enumerable.Range(1, 12).Select(Zone).ToArray());
         for (int i = 1; i <= 12; i++)
         {
-            Input.mousePosition = Camera.main.WorldToScreenPoint(Zone(i));
-            Frames(2);
             Assert.True(Animated(i == 1 ? "big-cutt" : "big-cutt" + (i - 1)));
         }
-        Input.mouseHeld = false;
-        Engine.Frame();
         Assert.Equal(machine, At("machine"));
 
         Engine.Run(7.1f);

@@ -73,11 +73,10 @@ public class SelectionTests : GameTest
         }
         Assert.Equal(3, GameManager.Instance.select_backgrounds);
         Assert.Same(scene.background[3], background.sprite);
-        for (int i = 0; i < 3; i++)
+        for (int i = 0; i < 4; i++)
         {
             Click("bgback");
         }
-        Click("bgback");
         Assert.Equal(0, GameManager.Instance.select_backgrounds);
         Assert.Same(scene.background[0], background.sprite);
         Click("bgnext");
