@@ -13,6 +13,7 @@ public class backgroundselection_scene : MonoBehaviour
 	{
 		// counter must be a valid index into background; an empty array throws here.
 		mainBAckground.GetComponent<SpriteRenderer>().sprite = background[counter];
+		GameManager.Instance.select_backgrounds=counter;
 	}
 	
 	void Update () 
@@ -28,7 +29,6 @@ public class backgroundselection_scene : MonoBehaviour
 		 {
 			 counter++;
 		       mainBAckground.GetComponent<SpriteRenderer>().sprite = background[counter];
-			   // The selection is written only on a change, never by Start.
 			   GameManager.Instance.select_backgrounds=counter;
 		 }
 	}

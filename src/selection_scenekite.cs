@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 public class selection_scenekite : MonoBehaviour
 {
     /// <summary>
-    /// counter indexes kites and is the kite currently in the shown position.
+    /// counter indexes kites; kites[counter], in the shown position, is kite counter + 1.
     /// </summary>
     public GameObject[] kites = new GameObject[9];
 
@@ -14,6 +14,7 @@ public class selection_scenekite : MonoBehaviour
     {
         DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.TOP_LEFT);
         Debug.Log("start");
+        GameManager.Instance.select_Kite = counter + 1;
 
     }
 
@@ -102,7 +103,7 @@ public class selection_scenekite : MonoBehaviour
             // These two positions are the parked and shown slots and must match those in
             // KiteDOWN_Button.
             kites[counter].gameObject.transform.position = new Vector3(0.0626456f, -0.11f, 0f);
-            GameManager.Instance.select_Kite = counter;
+            GameManager.Instance.select_Kite = counter + 1;
         }
     }
 
@@ -117,7 +118,7 @@ public class selection_scenekite : MonoBehaviour
             kites[counter].gameObject.transform.position = new Vector3(-0.04f, 5.86f, 0f);
             counter--;
             kites[counter].gameObject.transform.position = new Vector3(0.0626456f, -0.11f, 0f);
-            GameManager.Instance.select_Kite = counter;
+            GameManager.Instance.select_Kite = counter + 1;
         }
     }
 
