@@ -8,6 +8,14 @@ public class SelectionTests : GameTest
     {
         Vector3 shown = new Vector3(0.0626456f, -0.11f, 0f);
         Vector3 parked = new Vector3(-0.04f, 5.86f, 0f);
+        // An earlier round's kite; Next at once hands on the one shown on opening, kite 2.
+        GameManager.Instance.select_Kite = 7;
+        Load("selection_scene");
+        Click("next");
+        Frames(2);
+        Assert.Equal(2, GameManager.Instance.select_Kite);
+        Assert.Equal("jungle_scene", Scene);
+
         Load("selection_scene");
         selection_scenekite scene = Find("selection").GetComponent<selection_scenekite>();
 
@@ -16,7 +24,7 @@ public class SelectionTests : GameTest
             Click("up");
         }
         Assert.Equal(8, scene.counter);
-        Assert.Equal(8, GameManager.Instance.select_Kite);
+        Assert.Equal(9, GameManager.Instance.select_Kite);
         Assert.Equal(shown, scene.kites[8].transform.position);
         Assert.Equal(parked, scene.kites[7].transform.position);
 
@@ -25,7 +33,7 @@ public class SelectionTests : GameTest
             Click("down");
         }
         Assert.Equal(0, scene.counter);
-        Assert.Equal(0, GameManager.Instance.select_Kite);
+        Assert.Equal(1, GameManager.Instance.select_Kite);
         Assert.Equal(shown, scene.kites[0].transform.position);
         Assert.Equal(parked, scene.kites[1].transform.position);
 
@@ -62,7 +70,14 @@ public class SelectionTests : GameTest
     [Fact]
     public void BackgroundSelectionBrowsesWithinItsLimitsStoresItAndGoesOn()
     {
-        GameManager.Instance.select_backgrounds = 0;
+        // An earlier round's background; Next at once hands on the one shown on opening.
+        GameManager.Instance.select_backgrounds = 3;
+        Load("background_selection");
+        Click("next");
+        Frames(3);
+        Assert.Equal(0, GameManager.Instance.select_backgrounds);
+        Assert.True(Shown("bg1"));
+
         Load("background_selection");
         backgroundselection_scene scene = Find("background").GetComponent<backgroundselection_scene>();
         SpriteRenderer background = Find("mainBAckground").GetComponent<SpriteRenderer>();
