@@ -33,14 +33,14 @@ public class Kite_Collder_ : MonoBehaviour
         if (current_scoore <= total_Sccore)
         {
             cooldown.fillAmount += 0.09f / waitTime * Time.deltaTime;
-            StartCoroutine(Sccores_());
+            if (!coolingDown) StartCoroutine(Sccores_());
         }
 
         if (current_scoore1 <= total_Sccore1)
         {
             Debug.Log("IMAGE_!"); ;
             cooldown1.fillAmount += 0.05f / waitTime1 * Time.deltaTime;
-            StartCoroutine(Sccores_());
+            if (!coolingDown) StartCoroutine(Sccores_());
         }
 
         if (GameObject.Find("Image").GetComponent<Image>().fillAmount == 0 || GameObject.Find("Image (1)").GetComponent<Image>().fillAmount == 0)
@@ -73,6 +73,7 @@ public class Kite_Collder_ : MonoBehaviour
     IEnumerator Sccores_()
     {
 
+        coolingDown = true;
         counter = UnityEngine.Random.Range(0, 2);
         if (counter == 0)
         {
@@ -92,5 +93,6 @@ public class Kite_Collder_ : MonoBehaviour
         }
 
         yield return new WaitForSeconds(2f);
+        coolingDown = false;
     }
 }

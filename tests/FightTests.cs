@@ -41,8 +41,11 @@ public class FightTests : GameTest
         Image bar1 = Find("Image (1)").GetComponent<Image>();
         Assert.Equal(1 - 0.03f * 2, bar.fillAmount, 2);
         Assert.Equal(1 - 0.05f / 3 * 2, bar1.fillAmount, 2);
-        Assert.True(int.Parse(Find("TextMesh").GetComponent<tk2dTextMesh>().text) > 0);
-        Assert.True(int.Parse(Find("TextMesh (1)").GetComponent<tk2dTextMesh>().text) > 0);
+        // One score round at a time, two or three seconds long, each scoring once.
+        int Scores() => new[] { "TextMesh", "TextMesh (1)" }.Sum(name => int.TryParse(Find(name).GetComponent<tk2dTextMesh>().text, out int score) ? score : 0);
+        Assert.InRange(Scores(), 1, 2);
+        Engine.Run(8);
+        Assert.InRange(Scores(), 3, 5);
         Assert.False(Find("home").GetComponent<tk2dButton>().enabled);
 
         Find(emptied).GetComponent<Image>().fillAmount = 0.01f;
