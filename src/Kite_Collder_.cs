@@ -20,6 +20,7 @@ public class Kite_Collder_ : MonoBehaviour
     public float waitTime1 = -3;
     public tk2dTextMesh mesh;
     public int counter;
+    private bool lost;
 
     void Start()
     {
@@ -55,8 +56,8 @@ public class Kite_Collder_ : MonoBehaviour
             GameObject.Find("powerbar-r").GetComponent<SpriteRenderer>().enabled = false;
             GameObject.Find("home").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("home").GetComponent<tk2dButton>().enabled = true;
-            GameObject.Find("You Lose").GetComponent<AudioSource>().Play();
-            GameObject.Find("Hit_03").GetComponent<ParticleSystem>().Play();
+            if (!lost) GameObject.Find("You Lose").GetComponent<AudioSource>().Play();
+            if (!lost) GameObject.Find("Hit_03").GetComponent<ParticleSystem>().Play();
             GameObject.Find("1").GetComponent<BoxCollider>().enabled = false;
             GameObject.Find("2").GetComponent<BoxCollider>().enabled = false;
             GameObject.Find("3").GetComponent<BoxCollider>().enabled = false;
@@ -66,6 +67,7 @@ public class Kite_Collder_ : MonoBehaviour
             GameObject.Find("7").GetComponent<BoxCollider>().enabled = false;
             GameObject.Find("8").GetComponent<BoxCollider>().enabled = false;
             GameObject.Find("9").GetComponent<BoxCollider>().enabled = false;
+            lost = true;
         }
 
     }

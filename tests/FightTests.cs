@@ -56,6 +56,10 @@ public class FightTests : GameTest
         Assert.True(Shown("home"));
         Assert.True(Playing("You Lose"));
         Assert.True(Find("Hit_03").GetComponent<ParticleSystem>().isPlaying);
+        // The sound ends and is not started again.
+        Find("You Lose").GetComponent<AudioSource>().Stop();
+        Engine.Frame();
+        Assert.False(Playing("You Lose"));
         Assert.All(Enumerable.Range(1, 9), k => Assert.False(Find(k.ToString()).GetComponent<BoxCollider>().enabled));
 
         Click("home");
