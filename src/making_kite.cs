@@ -333,7 +333,7 @@ public class making_kite : MonoBehaviour
 
     private void doorpurple_btn()
     {
-        GameObject.Find("k1").GetComponent<SpriteRenderer>().color = new Color(249, 4, 4);
+        GameObject.Find("k" + GameManager.Instance.select_Kite).GetComponent<SpriteRenderer>().color = new Color(249 / 255f, 4 / 255f, 4 / 255f);
         GameObject.Find("purpledoor").GetComponent<SpriteRenderer>().enabled = true;
         GameObject.Find("greendoor").GetComponent<SpriteRenderer>().enabled = false;
         GameObject.Find("pinkdoor").GetComponent<SpriteRenderer>().enabled = false;

@@ -182,6 +182,8 @@ public class FactoryTests : GameTest
         Assert.False(Shown("kite-" + kite));
 
         Click("dooor-btn");
+        Click("door-1");
+        Assert.Equal(new Color(249 / 255f, 4 / 255f, 4 / 255f), Find("k" + kite).GetComponent<SpriteRenderer>().color);
         Click("door-2");
         Assert.True(Shown("greendoor"));
         Click("style-btn");
