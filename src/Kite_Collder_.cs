@@ -25,7 +25,7 @@ public class Kite_Collder_ : MonoBehaviour
     void Start()
     {
         Debug.Log("other");
-        StartCoroutine(Sccores_());
+        StartCoroutine(ScoreRound());
 
     }
 
@@ -34,14 +34,14 @@ public class Kite_Collder_ : MonoBehaviour
         if (current_scoore <= total_Sccore)
         {
             cooldown.fillAmount += 0.09f / waitTime * Time.deltaTime;
-            if (!coolingDown) StartCoroutine(Sccores_());
+            if (!coolingDown) StartCoroutine(ScoreRound());
         }
 
         if (current_scoore1 <= total_Sccore1)
         {
-            Debug.Log("IMAGE_!"); ;
+            Debug.Log("IMAGE_!");
             cooldown1.fillAmount += 0.05f / waitTime1 * Time.deltaTime;
-            if (!coolingDown) StartCoroutine(Sccores_());
+            if (!coolingDown) StartCoroutine(ScoreRound());
         }
 
         if (GameObject.Find("Image").GetComponent<Image>().fillAmount == 0 || GameObject.Find("Image (1)").GetComponent<Image>().fillAmount == 0)
@@ -51,7 +51,7 @@ public class Kite_Collder_ : MonoBehaviour
             GameObject.Find("TextMesh").GetComponent<MeshRenderer>().enabled = false;
             GameObject.Find("TextMesh (1)").GetComponent<MeshRenderer>().enabled = false;
             GameObject.Find("TextMesh0").GetComponent<MeshRenderer>().enabled = true;
-            mesh.text = ("You Lose");
+            mesh.text = "You Lose";
             GameObject.Find("powerbar").GetComponent<SpriteRenderer>().enabled = false;
             GameObject.Find("powerbar-r").GetComponent<SpriteRenderer>().enabled = false;
             GameObject.Find("home").GetComponent<SpriteRenderer>().enabled = true;
@@ -72,7 +72,7 @@ public class Kite_Collder_ : MonoBehaviour
 
     }
 
-    IEnumerator Sccores_()
+    IEnumerator ScoreRound()
     {
 
         coolingDown = true;
