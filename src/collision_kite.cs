@@ -50,7 +50,7 @@ public class collision_kite : MonoBehaviour
             GameObject.Find("machinsound").GetComponent<AudioSource>().Play();
             if (other.gameObject.transform.name == "machine")
             {
-                StartCoroutine(forth());
+                StartCoroutine(fourth());
             }
         }
 
@@ -118,7 +118,7 @@ public class collision_kite : MonoBehaviour
             GameObject.Find("machinsound").GetComponent<AudioSource>().Play();
             if(other.gameObject.transform.name == "machine")
             { 
-                StartCoroutine(tewlew());
+                StartCoroutine(twelve());
             }
         }
 
@@ -169,7 +169,7 @@ public class collision_kite : MonoBehaviour
         GameObject.Find("collider4").GetComponent<BoxCollider>().enabled = true;
         yield return new WaitForSeconds(0);
     }
-    IEnumerator forth()
+    IEnumerator fourth()
     {
         GameObject.Find("big-cutt3").GetComponent<Animator>().enabled = true;
         GameObject.Find("collider5").GetComponent<BoxCollider>().enabled = true;
@@ -222,7 +222,7 @@ public class collision_kite : MonoBehaviour
         GameObject.Find("collider12").GetComponent<BoxCollider>().enabled = true;
         yield return new WaitForSeconds(0);
     }
-    IEnumerator tewlew()
+    IEnumerator twelve()
     {
         
         GameObject.Find("big-cutt11").GetComponent<Animator>().enabled = true;
