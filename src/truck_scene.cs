@@ -32,7 +32,7 @@ public class truck_scene : MonoBehaviour
     /// Fixed timeline: the ride runs 15 seconds, fbg slides in over 1 second, and only then does
     /// scrolling stop and the arrival state appear.
     /// </summary>
-    IEnumerator waittruck_P()
+    IEnumerator waittruck()
     {
         yield return new WaitForSeconds(15);
         iTween.MoveTo(GameObject.Find("fbg"), iTween.Hash("position", new Vector3(-3.8f, -1.1f, 0f), "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
@@ -68,7 +68,7 @@ public class truck_scene : MonoBehaviour
         GameObject.Find("tyre").GetComponent<Animator>().enabled = true;
         GameObject.Find("tyre (1)").GetComponent<Animator>().enabled = true;
 
-        StartCoroutine(waittruck_P());
+        StartCoroutine(waittruck());
     }
 
 }
