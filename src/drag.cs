@@ -29,7 +29,6 @@ public class Drag : MonoBehaviour
 			Debug.Log("drag");
         }
 
-        // 1
         offset =this.gameObject.transform.position -Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
         
         if(ActionDownEvent != null)
@@ -40,11 +39,9 @@ public class Drag : MonoBehaviour
     }
     void OnMouseDrag()
     {
-        // 2
         Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
         Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
 
-        // 3
         transform.position = curPosition;
 
         if (ActionMoveEvent != null)
