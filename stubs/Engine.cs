@@ -94,7 +94,7 @@ namespace UnityEngine
             }
             foreach (Routine routine in routines.ToList())
             {
-                if (routine.owner.gameObject.destroyed || !routine.owner.gameObject.activeInHierarchy)
+                if (!routine.owner.gameObject.activeInHierarchy)
                 {
                     routines.Remove(routine);
                 }
@@ -200,7 +200,7 @@ namespace UnityEngine
 
         private static List<Collider> Colliders()
         {
-            return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<Collider>().Where(c => c.enabled).ToList();
+            return objects.SelectMany(o => o.components).OfType<Collider>().Where(Reached).ToList();
         }
 
         private static bool Reached(Collider collider)
